@@ -40,11 +40,8 @@ public class Movement : MonoBehaviour
             if (hit.collider.tag == "Floor")
             {
                 targetPosition = hit.point;
+                isMoving = true;
             }
-
-        // Set whether or not the ray hit the floor, so a miss resumes walking toward the last
-        // stored target (zero before any floor hit).
-        isMoving = true;
     }
 
     void Move()
